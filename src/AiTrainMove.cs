@@ -1,0 +1,44 @@
+using UnityEngine;
+
+public class AiTrainMove : MonoBehaviour
+{
+	public bool CanMove;
+
+	public int SpeedOfTrain;
+
+	private Rigidbody rb;
+
+	public AiTrainMove()
+	{
+	}
+
+	public void StartTrain()
+	{
+		if (!rb)
+		{
+			rb = GetComponent<Rigidbody>();
+		}
+		rb.constraints = RigidbodyConstraints.None;
+		CanMove = true;
+	}
+
+	private void Awake()
+	{
+		rb = GetComponent<Rigidbody>();
+		// Raises the spin cap so the wheels can turn faster under torque.
+		rb.maxAngularVelocity = 100f;
+		// Idle trains start frozen until StartTrain releases them.
+		if (!CanMove)
+		{
+			rb.constraints = RigidbodyConstraints.FreezeAll;
+		}
+	}
+
+	private void Update()
+	{
+		if (CanMove)
+		{
+			rb.AddRelativeTorque((float)SpeedOfTrain, 0f, 0f);
+		}
+	}
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class HelpPop : MonoBehaviour
+{
+	public HelpPop()
+	{
+	}
+
+	public void Close()
+	{
+		// Sets the time scale back to 1, which resumes gameplay.
+		Time.timeScale = 1f;
+		gameObject.SetActive(false);
+	}
+
+	private void Update()
+	{
+	}
+}
