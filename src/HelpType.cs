@@ -1,0 +1,11 @@
+public enum HelpType
+{
+	Brake,
+	Camera,
+	Swipe,
+	turn,
+	HornXP,
+	Signal,
+	combo1,
+	combo2
+}
