@@ -64,7 +64,7 @@ namespace UnityEngine
 			activeSelf = value;
 			if (enabling)
 			{
-				components.ToList().ForEach(c => c.Call("OnEnable"));
+				components.ForEach(c => c.Call("OnEnable"));
 			}
 		}
 
@@ -100,7 +100,7 @@ namespace UnityEngine
 
 		public void SendMessage(string methodName, object value = null)
 		{
-			if (components.ToList().Count(c => c.Call(methodName, value)) == 0)
+			if (components.Count(c => c.Call(methodName, value)) == 0)
 			{
 				Debug.LogError("SendMessage " + methodName + " has no receiver!");
 			}
