@@ -106,11 +106,13 @@ public class GameTests
 	{
 		CallBAcksVideoInapps callbacks = Settings();
 		PlayerPrefs.SetString("IsPromocodeUsed", "");
+		TextWriter console = Console.Out;
 		StringWriter output = new StringWriter();
 		Console.SetOut(output);
 		callbacks.onPromoCodeCallBack("no");
 		callbacks.onPromoCodeCallBack("yes");
 		callbacks.onPromoCodeCallBack("yes");
+		Console.SetOut(console);
 		Assert.Equal("Promo Code Invalid..!|Successfully Promo Code activated..!|Coins added... 0|Promo Code already used..!|", output.ToString().Replace(Environment.NewLine, "|"));
 		Assert.Equal(0, PlayerPrefs.GetInt("UnlockedL"));
 	}
