@@ -28,10 +28,6 @@ namespace UnityEngine
 		public static void Destroy(Object obj)
 		{
 			obj.destroyed = true;
-			if (obj is GameObject gameObject)
-			{
-				gameObject.components.ForEach(c => c.destroyed = true);
-			}
 		}
 
 		public static void DontDestroyOnLoad(Object target)
