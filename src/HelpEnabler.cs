@@ -29,7 +29,7 @@ public class HelpEnabler : MonoBehaviour
 			}
 			if (Type == HelpType.Camera && PlayerPrefs.GetInt("CameraHelpPopUp") == 0)
 			{
-				TrainController.instance.ShowBrakeHelp();
+				TrainController.instance.ShowCameraHelp();
 				PlayerPrefs.SetInt("CameraHelpPopUp", 1);
 			}
 			if (Type == HelpType.Swipe && PlayerPrefs.GetInt("SwipeHelpPopUp") == 0)

@@ -6,6 +6,8 @@ public class TrainController : MonoBehaviour
 
 	public GameObject BrakeHelpPopUp;
 
+	public GameObject CameraHelpPopUp;
+
 	public GameObject SwipeHelpPopUp;
 
 	public GameObject TurnHelpPopUp;
@@ -17,6 +19,11 @@ public class TrainController : MonoBehaviour
 	public void ShowBrakeHelp()
 	{
 		ShowHelp(BrakeHelpPopUp);
+	}
+
+	public void ShowCameraHelp()
+	{
+		ShowHelp(CameraHelpPopUp);
 	}
 
 	public void ShowSwipeHelp()

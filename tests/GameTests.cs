@@ -169,5 +169,9 @@ public class GameTests
 		comboZone.ComboObj1.SetActive(false);
 		comboZone.gameObject.SendMessage("OnTriggerEnter", engine);
 		Assert.True(comboZone.ComboObj1.activeSelf && Time.timeScale == 0f);
+		TrainController.instance.CameraHelpPopUp = new GameObject("CameraHelp");
+		comboZone.Type = HelpType.Camera;
+		comboZone.gameObject.SendMessage("OnTriggerEnter", engine);
+		Assert.False(popUp.activeSelf);
 	}
 }
