@@ -38,7 +38,7 @@ public class AiTrainMove : MonoBehaviour
 	{
 		if (CanMove)
 		{
-			rb.AddRelativeTorque((float)SpeedOfTrain, 0f, 0f);
+			rb.AddRelativeTorque(SpeedOfTrain, 0f, 0f);
 		}
 	}
 }
