@@ -20,10 +20,6 @@ public class ActivateAiTrain : MonoBehaviour
 
 	public GameObject Train;
 
-	public ActivateAiTrain()
-	{
-	}
-
 	private void Start()
 	{
 		// The train starts inactive until another script activates it.

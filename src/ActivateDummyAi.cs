@@ -7,10 +7,6 @@ public class ActivateDummyAi : MonoBehaviour
 {
 	public GameObject ThisTrain;
 
-	public ActivateDummyAi()
-	{
-	}
-
 	private void Start()
 	{
 	}

@@ -8,10 +8,6 @@ public class AiTrainMove : MonoBehaviour
 
 	private Rigidbody rb;
 
-	public AiTrainMove()
-	{
-	}
-
 	public void StartTrain()
 	{
 		if (!rb)

@@ -2,9 +2,6 @@ using UnityEngine;
 
 public class BrakeScript : MonoBehaviour
 {
-	public BrakeScript()
-	{
-	}
 	/// <summary>
 	/// Exposed for setting in the Inspector or reading by other scripts.
 	/// </summary>

@@ -6,10 +6,6 @@ public class CFX_AutoDestructShuriken : MonoBehaviour
 {
 	public bool OnlyDeactivate;
 
-	public CFX_AutoDestructShuriken()
-	{
-	}
-
 	private IEnumerator CheckIfAlive()
 	{
 		while (true)

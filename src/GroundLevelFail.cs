@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class GroundLevelFail : MonoBehaviour
 {
-	public GroundLevelFail()
-	{
-	}
-
 	private void OnCollisionEnter(Collision collision)
 	{
 		foreach (ContactPoint contact in collision.contacts)

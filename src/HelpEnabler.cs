@@ -9,10 +9,6 @@ public class HelpEnabler : MonoBehaviour
 
 	public HelpType Type;
 
-	public HelpEnabler()
-	{
-	}
-
 	private void OnTriggerEnter(Collider col)
 	{
 		if (col.gameObject.name == "EngineCollider")

@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class HelpPop : MonoBehaviour
 {
-	public HelpPop()
-	{
-	}
-
 	public void StartHelp()
 	{
 		// HelpEnabler sends this to a combo popup: play pauses until Close.
